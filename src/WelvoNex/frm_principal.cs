@@ -321,8 +321,6 @@ namespace WelvoNex
             // checkboxes and limit text.
             frm_setup = new Form_Setup();
 
-            InitSetup();
-
             frm_fs9 = new Form_FS9();
 
             
@@ -339,6 +337,7 @@ namespace WelvoNex
                SaveParametres.Save();
             }
             ApplySaveParameter();
+            InitSetup();
 
             // InitFS9 reads the class fields, so it runs after ApplySaveParameter has filled them.
             InitFS9();
@@ -627,8 +626,9 @@ namespace WelvoNex
 
         private void btn_defaut_Click(object sender, EventArgs e)
         {
-            // Appends a fresh set of default sections to SaveParametres before applying.
-            // ApplySaveParameter reads by index, so it still reads the sections it read before.
+            // The loaded sections are cleared first, so ApplySaveParameter reads the defaults by
+            // index and the next Save writes three sections.
+            SaveParametres.Sections.Clear();
             CreateSaveParameters();
             ApplySaveParameter();
 
@@ -1698,7 +1698,7 @@ namespace WelvoNex
                         if (ctr.GetType().Name.ToLower() == "trackbar")
                         {
                             TrackBar trkb = (TrackBar)ctr;
-                            trkb.BackColor = System.Windows.Forms.SystemColors.Control;
+                            trkb.BackColor = System.Drawing.SystemColors.Control;
                         }
 
                     }

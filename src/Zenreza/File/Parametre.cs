@@ -8,7 +8,7 @@ namespace Zenreza.File
         /// <summary>
         /// Each value is stored as its ToString text, so a null element throws.
         /// </summary>
-        public Parametre(string name, object[] values)
+        public Parametre(string name, params object[] values)
         {
             Name = name;
             Values = new List<string>();

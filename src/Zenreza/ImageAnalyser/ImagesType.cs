@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Autogen;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
