@@ -1,0 +1,82 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zenreza.File;
+
+namespace WelvoNex.Tests
+{
+    public class StartTests
+    {
+        internal static string Value(string section, string parameter)
+        {
+            InitFile ini = new InitFile(Session.IniPath);
+            ini.Load();
+            return string.Join(",", ini.Sections.Single(s => s.Name == section).Parametres.Single(p => p.Name == parameter).Values);
+        }
+
+        [Fact]
+        public void Start_without_ini_shows_the_window_and_writes_the_defaults()
+        {
+            Ui.Run(() =>
+            {
+                using (Session session = new Session())
+                {
+                    Assert.Equal("WelvoNex 1.4b", session.Form.Text);
+                    Assert.True(Directory.Exists(Session.Results));
+                    InitFile ini = new InitFile(Session.IniPath);
+                    ini.Load();
+                    Assert.Equal(new[] { "General", "Detection", "FS9_Setup" }, ini.Sections.Select(s => s.Name));
+                    Assert.Equal("120,110,100,72,50,35,24,14,8", Value("Detection", "Thresold"));
+                    Assert.Equal("8.3", Value("Detection", "Tree_width"));
+                    Assert.Equal("True,True,False,600", Value("Detection", "CheckBox_State"));
+                    Assert.Equal("0.42", Value("FS9_Setup", "Density_max"));
+                }
+            });
+        }
+
+        [Fact]
+        public void Closing_saves_the_folder_and_the_next_start_reads_the_edited_ini()
+        {
+            string folder = Tiles.NewFolder();
+            Ui.Run(() =>
+            {
+                using (Session session = new Session())
+                    session.OpenFolder(folder);
+                Assert.Equal(folder, Value("General", "Folder_path"));
+
+                File.WriteAllText(Session.IniPath, File.ReadAllText(Session.IniPath)
+                    .Replace("Tree_width=8.3", "Tree_width=9.5").Replace("Class1_Type=1", "Class1_Type=4"));
+                using (Session session = new Session(keepIni: true))
+                {
+                    Assert.Equal("9.5", session.Form.frm_setup.lbl_width.Text);
+                    Assert.Equal(95, session.Form.frm_setup.trkB_width.Value);
+                    Assert.Equal("Shrub dry", session.Form.frm_fs9.cmB_vegclass1.SelectedItem);
+                    Assert.Equal(folder, session.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath);
+                }
+            });
+        }
+
+        [Fact]
+        public void About_opens_the_about_box_with_the_version()
+        {
+            string shown = null;
+            Ui.Run(() =>
+            {
+                using (Session session = new Session())
+                using (Ui.Answer(f =>
+                {
+                    Form_Apropos about = f as Form_Apropos;
+                    if (about == null)
+                        return false;
+                    shown = about.lbl_version.Text;
+                    return Ui.Press(about, "OK");
+                }))
+                {
+                    session.Click("btn_about");
+                }
+            });
+            Assert.Equal("v1.4b", shown);
+        }
+    }
+}
