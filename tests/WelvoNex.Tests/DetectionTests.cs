@@ -17,8 +17,7 @@ namespace WelvoNex.Tests
         private static readonly Guid DefaultGuid = new Guid("EB4AE517-06A4-4CB6-8762-9D2328BF286D");
 
         /// <summary>
-        /// A folder of two tiles and two files that are not tiles, listed by the main window with
-        /// trees 14 m wide, which makes cells of 3 pixels on a 256 pixel tile.
+        /// A folder of two tiles and two files that are not tiles, listed by the main window.
         /// </summary>
         private static string TileFolder(Session session)
         {
@@ -27,8 +26,7 @@ namespace WelvoNex.Tests
             Tiles.Tga(folder, Tga + "Su.tga");
             Tiles.Bmp(folder, "overview.bmp");
             File.WriteAllText(Path.Combine(folder, Bmp + "su.txt"), "");
-            Ui.Slide(session.Form.frm_setup.trkB_width, 140);
-            session.OpenFolder(folder);
+            session.OpenTiles(folder);
             return folder;
         }
 

@@ -102,8 +102,7 @@ namespace WelvoNex.Tests
             {
                 using (Session session = new Session())
                 {
-                    Ui.Slide(session.Form.frm_setup.trkB_width, 140);
-                    session.OpenFolder(folder);
+                    session.OpenTiles(folder);
                     CheckBox restrict = session.Get<CheckBox>("chkB_restrict");
                     Func<IEnumerable<string>> selected = () => session.Get<List<string>>("list_en_cours_selected").Select(p => Path.GetFileName(p).Substring(0, 15));
 

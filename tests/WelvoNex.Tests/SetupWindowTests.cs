@@ -10,17 +10,11 @@ namespace WelvoNex.Tests
 {
     public class SetupWindowTests
     {
-        private static string Value(string section, string parameter)
-        {
-            return StartTests.Value(section, parameter);
-        }
-
         private static void Previewed(Session session)
         {
             string folder = Tiles.NewFolder();
             Tiles.Bmp(folder, "003101031303212su.bmp");
-            Ui.Slide(session.Form.frm_setup.trkB_width, 140);
-            session.OpenFolder(folder);
+            session.OpenTiles(folder);
             session.Click("btn_pict_preview");
         }
 
@@ -57,7 +51,7 @@ namespace WelvoNex.Tests
 
                     Ui.Press(fs9, "Save");
                     Assert.Equal(new[] { "5", "3", "20", "20", "0.6", "0.3" },
-                        new[] { "Class1_Type", "Class2_Type", "Class1_min", "Class1_max", "Density_max", "Density_Class1" }.Select(p => Value("FS9_Setup", p)));
+                        new[] { "Class1_Type", "Class2_Type", "Class1_min", "Class1_max", "Density_max", "Density_Class1" }.Select(p => Session.IniValue("FS9_Setup", p)));
 
                     session.Click("btn_FS9");
                     Assert.False(fs9.Visible);
@@ -126,10 +120,10 @@ namespace WelvoNex.Tests
                     Assert.Equal("50", session.Text("lbl_nb_poly"));
 
                     Ui.Press(setup, "Save setup");
-                    Assert.Equal("1.2", Value("Detection", "Rough").Split(',')[0]);
-                    Assert.Equal("0.2", Value("Detection", "Bright_max").Split(',')[0]);
-                    Assert.Equal("23", Value("Detection", "Tree_width"));
-                    Assert.Equal("True,False,True,50", Value("Detection", "CheckBox_State"));
+                    Assert.Equal("1.2", Session.IniValue("Detection", "Rough").Split(',')[0]);
+                    Assert.Equal("0.2", Session.IniValue("Detection", "Bright_max").Split(',')[0]);
+                    Assert.Equal("23", Session.IniValue("Detection", "Tree_width"));
+                    Assert.Equal("True,False,True,50", Session.IniValue("Detection", "CheckBox_State"));
 
                     session.Click("btn_setup");
                     Assert.False(setup.Visible);
@@ -150,7 +144,7 @@ namespace WelvoNex.Tests
                     Ui.Slide(setup.trkB_rough_03, 150);
                     setup.chkB_limit.Checked = true;
                     Ui.Press(setup, "Save setup");
-                    Assert.Equal("23", Value("Detection", "Tree_width"));
+                    Assert.Equal("23", Session.IniValue("Detection", "Tree_width"));
 
                     Ui.Press(setup, "Restore Default");
                     Assert.Equal("8.3", setup.lbl_width.Text);
@@ -163,7 +157,7 @@ namespace WelvoNex.Tests
                     InitFile ini = new InitFile(Session.IniPath);
                     ini.Load();
                     Assert.Equal(new[] { "General", "Detection", "FS9_Setup" }, ini.Sections.Select(s => s.Name));
-                    Assert.Equal("8.3", Value("Detection", "Tree_width"));
+                    Assert.Equal("8.3", Session.IniValue("Detection", "Tree_width"));
                 }
             });
         }

@@ -8,13 +8,6 @@ namespace WelvoNex.Tests
 {
     public class StartTests
     {
-        internal static string Value(string section, string parameter)
-        {
-            InitFile ini = new InitFile(Session.IniPath);
-            ini.Load();
-            return string.Join(",", ini.Sections.Single(s => s.Name == section).Parametres.Single(p => p.Name == parameter).Values);
-        }
-
         [Fact]
         public void Start_without_ini_shows_the_window_and_writes_the_defaults()
         {
@@ -27,10 +20,10 @@ namespace WelvoNex.Tests
                     InitFile ini = new InitFile(Session.IniPath);
                     ini.Load();
                     Assert.Equal(new[] { "General", "Detection", "FS9_Setup" }, ini.Sections.Select(s => s.Name));
-                    Assert.Equal("120,110,100,72,50,35,24,14,8", Value("Detection", "Thresold"));
-                    Assert.Equal("8.3", Value("Detection", "Tree_width"));
-                    Assert.Equal("True,True,False,600", Value("Detection", "CheckBox_State"));
-                    Assert.Equal("0.42", Value("FS9_Setup", "Density_max"));
+                    Assert.Equal("120,110,100,72,50,35,24,14,8", Session.IniValue("Detection", "Thresold"));
+                    Assert.Equal("8.3", Session.IniValue("Detection", "Tree_width"));
+                    Assert.Equal("True,True,False,600", Session.IniValue("Detection", "CheckBox_State"));
+                    Assert.Equal("0.42", Session.IniValue("FS9_Setup", "Density_max"));
                 }
             });
         }
@@ -43,7 +36,7 @@ namespace WelvoNex.Tests
             {
                 using (Session session = new Session())
                     session.OpenFolder(folder);
-                Assert.Equal(folder, Value("General", "Folder_path"));
+                Assert.Equal(folder, Session.IniValue("General", "Folder_path"));
 
                 File.WriteAllText(Session.IniPath, File.ReadAllText(Session.IniPath)
                     .Replace("Tree_width=8.3", "Tree_width=9.5").Replace("Class1_Type=1", "Class1_Type=4"));

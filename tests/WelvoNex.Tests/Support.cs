@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Zenreza.File;
 
 namespace WelvoNex.Tests
 {
@@ -142,11 +143,6 @@ namespace WelvoNex.Tests
             return (T)typeof(frm_principal).GetField(field, Members).GetValue(Form);
         }
 
-        public void Set(string field, object value)
-        {
-            typeof(frm_principal).GetField(field, Members).SetValue(Form, value);
-        }
-
         public string Text(string label)
         {
             return Get<Label>(label).Text;
@@ -166,6 +162,26 @@ namespace WelvoNex.Tests
             Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder;
             using (Ui.Answer(f => !Ui.IsOwn(f) && Ui.Press(f, "Cancel")))
                 Click("btn_folder_select");
+        }
+
+        /// <summary>
+        /// Opens a folder of 256 pixel tiles with trees 14 m wide, which makes cells of 3 pixels:
+        /// at the default 8.3 m they are 1 pixel, and the rough filter keeps none.
+        /// </summary>
+        public void OpenTiles(string folder)
+        {
+            Ui.Slide(Form.frm_setup.trkB_width, 140);
+            OpenFolder(folder);
+        }
+
+        /// <summary>
+        /// The values of a parameter of WelvoNex.ini as the file holds them now.
+        /// </summary>
+        public static string IniValue(string section, string parameter)
+        {
+            InitFile ini = new InitFile(IniPath);
+            ini.Load();
+            return string.Join(",", ini.Sections.Single(s => s.Name == section).Parametres.Single(p => p.Name == parameter).Values);
         }
 
         public string Agn(string tile)

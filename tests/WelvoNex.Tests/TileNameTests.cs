@@ -20,8 +20,7 @@ namespace WelvoNex.Tests
                 {
                     string folder = Tiles.NewFolder();
                     Tiles.Bmp(folder, "Tile_Area_1_N045113000_2_E005420000.bmp");
-                    Ui.Slide(session.Form.frm_setup.trkB_width, 140);
-                    session.OpenFolder(folder);
+                    session.OpenTiles(folder);
                     Assert.Equal("1/1", session.Text("lbl_files_nb_selected"));
                     Assert.Equal("011222332202321", session.Text("lbl_pict_name"));
 
