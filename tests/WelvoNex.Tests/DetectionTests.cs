@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -197,6 +198,29 @@ namespace WelvoNex.Tests
                         session.Click("btn_Launch");
                     Assert.True(FsxSections(session.Agn(Bmp)).ContainsKey("VGRG"));
                     Assert.True(FsxSections(session.Agn(Tga)).ContainsKey("VGRG"));
+                }
+            });
+        }
+
+        [Fact]
+        public void Batch_writes_a_tile_without_trees_with_no_rectangle_and_goes_on()
+        {
+            Ui.Run(() =>
+            {
+                using (Session session = new Session())
+                {
+                    string folder = Tiles.NewFolder();
+                    using (Bitmap bare = new Bitmap(256, 256, PixelFormat.Format24bppRgb))
+                    {
+                        using (Graphics graphics = Graphics.FromImage(bare))
+                            graphics.Clear(Tiles.Ground);
+                        bare.Save(Path.Combine(folder, "003101031303200su.bmp"), ImageFormat.Bmp);
+                    }
+                    Tiles.Bmp(folder, Bmp + "su.bmp");
+                    session.OpenTiles(folder);
+                    session.Click("btn_Launch");
+                    Assert.Empty(FsxSections(session.Agn("003101031303200"))["VGRG"]);
+                    Assert.NotEmpty(FsxSections(session.Agn(Bmp))["VGRG"]);
                 }
             });
         }

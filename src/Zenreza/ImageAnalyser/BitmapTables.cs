@@ -987,11 +987,10 @@ namespace Zenreza.ImageAnalyser
              List<AGNRectangularVegetation> AGNRects_list = new List<AGNRectangularVegetation>();
 
             float gap_value = 0;
-            if (random_gap != 0)
+            if (random_gap != 0 && list_Case_valid.Count > 0)
             {
-                // Reading element 0 needs a non-empty list whenever random_gap is not zero. The
-                // jitter size comes from the first cell's width, which treats all cells as one
-                // size.
+                // The jitter size comes from the first cell's width, which treats all cells as one
+                // size. With no cell there is nothing to move.
                 gap_value = list_Case_valid[0].width * random_gap;
             }
             Random random = new Random();
