@@ -27,14 +27,30 @@ namespace Zenreza.AGNLocation
         /// </summary>
         public string numDalletostring()
         {
-            int u = (int)Math.Floor((Longitude.Decimal + 180) / LOD13_Long);
-            int v = (int)Math.Floor((90 - Latitude.Decimal) / LOD13_Lat);
+            int u = Column(Longitude.Decimal);
+            int v = Row(Latitude.Decimal);
             StringBuilder name = new StringBuilder();
             for (int k = 14; k >= 0; k--)
             {
                 name.Append(2 * ((v >> k) & 1) + ((u >> k) & 1));
             }
             return name.ToString();
+        }
+
+        /// <summary>
+        /// The LOD13 column (u) that holds a longitude.
+        /// </summary>
+        internal static int Column(double longitude)
+        {
+            return (int)Math.Floor((longitude + 180) / LOD13_Long);
+        }
+
+        /// <summary>
+        /// The LOD13 row (v) that holds a latitude.
+        /// </summary>
+        internal static int Row(double latitude)
+        {
+            return (int)Math.Floor((90 - latitude) / LOD13_Lat);
         }
     }
 }

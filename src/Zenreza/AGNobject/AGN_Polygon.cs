@@ -39,10 +39,10 @@ namespace Zenreza.AGNobject
                 maxY = Math.Max(maxY, p.Y);
             }
 
-            int u_min = (int)Math.Floor((minX + 180) / AGN_location.LOD13_Long);
-            int u_max = (int)Math.Floor((maxX + 180) / AGN_location.LOD13_Long);
-            int v_min = (int)Math.Floor((90 - maxY) / AGN_location.LOD13_Lat);
-            int v_max = (int)Math.Floor((90 - minY) / AGN_location.LOD13_Lat);
+            int u_min = AGN_location.Column(minX);
+            int u_max = AGN_location.Column(maxX);
+            int v_min = AGN_location.Row(maxY);
+            int v_max = AGN_location.Row(minY);
 
             for (int v = v_min; v <= v_max; v++)
             {
