@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace WelvoNex
 {
@@ -33,20 +34,20 @@ namespace WelvoNex
                 TrackBar track = controls[0] as TrackBar; // Gets  first matching trackBar
                 // Rough spans 0 to 200, so it is written as 0 to 2. For example, 150 is written as
                 // 1.5. Every entry, including the last, is followed by a comma.
-                str_rough += track.Value / (float)100 + ",";
+                str_rough += (track.Value / (float)100).ToString(CultureInfo.InvariantCulture) + ",";
 
                 controls = this.Controls.Find("trkB_bright_0" + i, true);
                 track = controls[0] as TrackBar; // Gets  first matching trackBar
                 // Brightness spans 0 to 1000, so it is written as 0 to 1. For example, 245 is
                 // written as 0.245.
-                str_brightMax += track.Value / (float)1000 + ",";
+                str_brightMax += (track.Value / (float)1000).ToString(CultureInfo.InvariantCulture) + ",";
             }
 
             // Width spans 2 to 1001, so it is written as 0.2 to 100.1. The default of 5 is written
             // as 0.5.
-            String str_width = "[TREE_WIDTH]=" + trkB_width.Value / (float)10;
+            String str_width = "[TREE_WIDTH]=" + (trkB_width.Value / (float)10).ToString(CultureInfo.InvariantCulture);
             // Shifting spans 0 to 100, so it is written as 0 to 1.
-            String str_shifting = "[RANDOM_SHIFT]=" + trkB_shifting.Value / (float)100;
+            String str_shifting = "[RANDOM_SHIFT]=" + (trkB_shifting.Value / (float)100).ToString(CultureInfo.InvariantCulture);
 
             String [] arr_content = { str_threshold, str_rough, str_brightMax, str_width, str_shifting };
             // The file is rewritten whole next to the executable, one key per line in this order.

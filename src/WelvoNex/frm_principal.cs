@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Globalization;
 using ASToFra.TextureLoader;
 using ASToFra.TextureObject;
 using ASToFra.Autogen;
@@ -44,17 +45,16 @@ namespace WelvoNex
             if (m.Msg == WM_SIZING) {
                 RECT rc = (RECT)Marshal.PtrToStructure(m.LParam, typeof(RECT));
                 int wParam = m.WParam.ToInt32();
-                // Side edges drive the height and top/bottom edges drive the width. The ratio uses
-                // this.Width/this.Height, the size before this drag step, not the proposed
-                // rectangle.
+                // Side edges drive the height and top/bottom edges drive the width, both taken from
+                // the proposed rectangle.
                 if (wParam == WMSZ_LEFT || wParam == WMSZ_RIGHT) {
-                    rc.Bottom = rc.Top + (int)(heightRatio * this.Width / widthRatio);
+                    rc.Bottom = rc.Top + (int)(heightRatio * (rc.Right - rc.Left) / widthRatio);
                 } else if (wParam == WMSZ_TOP || wParam == WMSZ_BOTTOM) {
-                    rc.Right = rc.Left + (int)(widthRatio * this.Height / heightRatio);
+                    rc.Right = rc.Left + (int)(widthRatio * (rc.Bottom - rc.Top) / heightRatio);
                 } else if (wParam == WMSZ_BOTTOM + WMSZ_RIGHT) {
-                    rc.Bottom = rc.Top + (int)(heightRatio * this.Width / widthRatio);
+                    rc.Bottom = rc.Top + (int)(heightRatio * (rc.Right - rc.Left) / widthRatio);
                 } else if (wParam == WMSZ_LEFT + WMSZ_TOP) {
-                    rc.Left = rc.Right - (int)(widthRatio * this.Height / heightRatio);
+                    rc.Left = rc.Right - (int)(widthRatio * (rc.Bottom - rc.Top) / heightRatio);
                 }
                 // Without copying the edited RECT back into LParam, the adjustment would have no
                 // effect.
@@ -687,11 +687,11 @@ namespace WelvoNex
                 {
                     if (ligne_en_cours.IndexOf("TREE_WIDTH", 0) != -1)
                     {
-                        float.TryParse(ParseSetup_one(ligne_en_cours), out this.width_tree_meter);
+                        float.TryParse(ParseSetup_one(ligne_en_cours), NumberStyles.Float, CultureInfo.InvariantCulture, out this.width_tree_meter);
                     }
                     if (ligne_en_cours.IndexOf("RANDOM_SHIFT", 0) != -1)
                     {
-                        float.TryParse(ParseSetup_one(ligne_en_cours), out Random_Gap);
+                        float.TryParse(ParseSetup_one(ligne_en_cours), NumberStyles.Float, CultureInfo.InvariantCulture, out Random_Gap);
                     }
                     if (ligne_en_cours.IndexOf("THRESHOLD", 0) != -1)
                     {
@@ -706,7 +706,7 @@ namespace WelvoNex
                         string[] str = ParseSetup_multi(ligne_en_cours, 10);
                         for (int i = 0; i < 10; i++)
                         {
-                            float.TryParse(str[i], out coef_ecart[i]);
+                            float.TryParse(str[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coef_ecart[i]);
                         }
                     }
                     if (ligne_en_cours.IndexOf("BRIGHT_MAX", 0) != -1)
@@ -714,7 +714,7 @@ namespace WelvoNex
                         string[] str = ParseSetup_multi(ligne_en_cours, 10);
                         for (int i = 0; i < 10; i++)
                         {
-                            float.TryParse(str[i], out coef_bright[i]);
+                            float.TryParse(str[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coef_bright[i]);
                         }
                     }
 
@@ -731,11 +731,11 @@ namespace WelvoNex
                 {
                     if (ligne_en_cours.IndexOf("TREE_WIDTH", 0) != -1)
                     {
-                        float.TryParse(ParseSetup_one(ligne_en_cours), out this.width_tree_meter);
+                        float.TryParse(ParseSetup_one(ligne_en_cours), NumberStyles.Float, CultureInfo.InvariantCulture, out this.width_tree_meter);
                     }
                     if (ligne_en_cours.IndexOf("RANDOM_SHIFT", 0) != -1)
                     {
-                        float.TryParse(ParseSetup_one(ligne_en_cours), out Random_Gap);
+                        float.TryParse(ParseSetup_one(ligne_en_cours), NumberStyles.Float, CultureInfo.InvariantCulture, out Random_Gap);
                     }
                     if (ligne_en_cours.IndexOf("THRESHOLD", 0) != -1)
                     {
@@ -750,7 +750,7 @@ namespace WelvoNex
                         string[] str = ParseSetup_multi(ligne_en_cours, 10);
                         for (int i = 0; i < 10; i++)
                         {
-                            float.TryParse(str[i], out coef_ecart[i]);
+                            float.TryParse(str[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coef_ecart[i]);
                         }
                     }
                     if (ligne_en_cours.IndexOf("BRIGHT_MAX", 0) != -1)
@@ -758,7 +758,7 @@ namespace WelvoNex
                         string[] str = ParseSetup_multi(ligne_en_cours, 10);
                         for (int i = 0; i < 10; i++)
                         {
-                            float.TryParse(str[i], out coef_bright[i]);
+                            float.TryParse(str[i], NumberStyles.Float, CultureInfo.InvariantCulture, out coef_bright[i]);
                         }
                     }
                 }
@@ -779,14 +779,14 @@ namespace WelvoNex
             }
             for (int i = 0; i < coef_ecart.Length; i++)
             {
-                coef_ecart[i] = float.Parse(this.SaveParametres.Sections[1].Parametres[1].Values[i]);
+                coef_ecart[i] = float.Parse(this.SaveParametres.Sections[1].Parametres[1].Values[i], CultureInfo.InvariantCulture);
             }
             for (int i = 0; i < coef_bright.Length; i++)
             {
-                coef_bright[i] = float.Parse(this.SaveParametres.Sections[1].Parametres[2].Values[i]);
+                coef_bright[i] = float.Parse(this.SaveParametres.Sections[1].Parametres[2].Values[i], CultureInfo.InvariantCulture);
             }
-            width_tree_meter = float.Parse(this.SaveParametres.Sections[1].Parametres[3].Values[0]);
-            Random_Gap = float.Parse(this.SaveParametres.Sections[1].Parametres[4].Values[0]);
+            width_tree_meter = float.Parse(this.SaveParametres.Sections[1].Parametres[3].Values[0], CultureInfo.InvariantCulture);
+            Random_Gap = float.Parse(this.SaveParametres.Sections[1].Parametres[4].Values[0], CultureInfo.InvariantCulture);
 
             // Bounded by coef_bright.Length, because Picture_types also has ten entries.
             for (int i = 0; i < coef_bright.Length; i++)
@@ -854,12 +854,12 @@ namespace WelvoNex
             // text.
             class01_type = int.Parse(this.SaveParametres.Sections[2].Parametres[0].Values[0]);
             class02_type = int.Parse(this.SaveParametres.Sections[2].Parametres[1].Values[0]);
-            class01_min = double.Parse(this.SaveParametres.Sections[2].Parametres[2].Values[0]);
-            class01_max = double.Parse(this.SaveParametres.Sections[2].Parametres[3].Values[0]);
-            class02_min = double.Parse(this.SaveParametres.Sections[2].Parametres[4].Values[0]);
-            class02_max = double.Parse(this.SaveParametres.Sections[2].Parametres[5].Values[0]);
-            overall = float.Parse(this.SaveParametres.Sections[2].Parametres[6].Values[0]);
-            prcent_class1 = float.Parse(this.SaveParametres.Sections[2].Parametres[7].Values[0]);
+            class01_min = double.Parse(this.SaveParametres.Sections[2].Parametres[2].Values[0], CultureInfo.InvariantCulture);
+            class01_max = double.Parse(this.SaveParametres.Sections[2].Parametres[3].Values[0], CultureInfo.InvariantCulture);
+            class02_min = double.Parse(this.SaveParametres.Sections[2].Parametres[4].Values[0], CultureInfo.InvariantCulture);
+            class02_max = double.Parse(this.SaveParametres.Sections[2].Parametres[5].Values[0], CultureInfo.InvariantCulture);
+            overall = float.Parse(this.SaveParametres.Sections[2].Parametres[6].Values[0], CultureInfo.InvariantCulture);
+            prcent_class1 = float.Parse(this.SaveParametres.Sections[2].Parametres[7].Values[0], CultureInfo.InvariantCulture);
         }
         
 
@@ -913,7 +913,7 @@ namespace WelvoNex
             {
                 for (int i = 0; i < coef_ecart.Length; i++)
                 {
-                    SaveParametres.Sections[1].Parametres[1].Values[i] = coef_ecart[i].ToString();
+                    SaveParametres.Sections[1].Parametres[1].Values[i] = coef_ecart[i].ToString(CultureInfo.InvariantCulture);
                 }
             }
             catch { }
@@ -921,18 +921,18 @@ namespace WelvoNex
             {
                 for (int i = 0; i < coef_bright.Length; i++)
                 {
-                    SaveParametres.Sections[1].Parametres[2].Values[i] = coef_bright[i].ToString();
+                    SaveParametres.Sections[1].Parametres[2].Values[i] = coef_bright[i].ToString(CultureInfo.InvariantCulture);
                 }
             }
             catch { }
             try
             {
-                SaveParametres.Sections[1].Parametres[3].Values[0] = width_tree_meter.ToString();
+                SaveParametres.Sections[1].Parametres[3].Values[0] = width_tree_meter.ToString(CultureInfo.InvariantCulture);
             }
             catch { }
             try
             {
-                SaveParametres.Sections[1].Parametres[4].Values[0] = Random_Gap.ToString();
+                SaveParametres.Sections[1].Parametres[4].Values[0] = Random_Gap.ToString(CultureInfo.InvariantCulture);
             }
             catch { }
             try
@@ -980,12 +980,12 @@ namespace WelvoNex
         {
             SaveParametres.Sections[2].Parametres[0].Values[0] = class01_type.ToString();
             SaveParametres.Sections[2].Parametres[1].Values[0] = class02_type.ToString();
-            SaveParametres.Sections[2].Parametres[2].Values[0] = class01_min.ToString();
-            SaveParametres.Sections[2].Parametres[3].Values[0] = class01_max.ToString();
-            SaveParametres.Sections[2].Parametres[4].Values[0] = class02_min.ToString();
-            SaveParametres.Sections[2].Parametres[5].Values[0] = class02_max.ToString();
-            SaveParametres.Sections[2].Parametres[6].Values[0] = overall.ToString();
-            SaveParametres.Sections[2].Parametres[7].Values[0] = prcent_class1.ToString();
+            SaveParametres.Sections[2].Parametres[2].Values[0] = class01_min.ToString(CultureInfo.InvariantCulture);
+            SaveParametres.Sections[2].Parametres[3].Values[0] = class01_max.ToString(CultureInfo.InvariantCulture);
+            SaveParametres.Sections[2].Parametres[4].Values[0] = class02_min.ToString(CultureInfo.InvariantCulture);
+            SaveParametres.Sections[2].Parametres[5].Values[0] = class02_max.ToString(CultureInfo.InvariantCulture);
+            SaveParametres.Sections[2].Parametres[6].Values[0] = overall.ToString(CultureInfo.InvariantCulture);
+            SaveParametres.Sections[2].Parametres[7].Values[0] = prcent_class1.ToString(CultureInfo.InvariantCulture);
             SaveParametres.Save();
         }
              
@@ -1601,13 +1601,14 @@ namespace WelvoNex
             {
                 this.pictureBox_preview.Image = (Bitmap)bmp_en_cours_safe.Clone();
                 ///Création des boitier blanch ainsi que des solid blanc pour les dessins
-                Bitmap bmp_tampon = new Bitmap(bmp_en_cours_safe.Width, bmp_en_cours_safe.Width, bmp_en_cours_safe.PixelFormat);
+                Bitmap bmp_tampon = new Bitmap(bmp_en_cours_safe.Width, bmp_en_cours_safe.Height, bmp_en_cours_safe.PixelFormat);
                 Graphics g_bmp_tampon = Graphics.FromImage(bmp_tampon);
                 g_bmp_tampon.Clear(Color.WhiteSmoke);
                 g_bmp_tampon.Dispose();
 
                 pictureBox_bright.Image = (Bitmap)bmp_tampon.Clone();
                 pictureBox_rough.Image = (Bitmap)bmp_tampon.Clone();
+                bmp_tampon.Dispose();
             }
             // The picture type index is computed first, and the max brightness and min roughness
             // are then picked for that type.
@@ -1633,7 +1634,7 @@ namespace WelvoNex
             bitmap_tab_en_cours.FillListCaseValid(frm_setup.chkB_roughTreeEffect.Checked, frm_setup.chkB_Max_Brightness.Checked);
 
             //V07: Apply limit nb tree in image
-            if (this.frm_setup.chkB_limit.Checked && uint.Parse(this.frm_setup.txtB_limit.Text) > 0)
+            if (this.frm_setup.chkB_limit.Checked && uint.TryParse(this.frm_setup.txtB_limit.Text, out uint limit) && limit > 0)
             {
                 System.Random rnd = new Random();
                 int nb = int.Parse(this.frm_setup.txtB_limit.Text);
@@ -1868,7 +1869,7 @@ namespace WelvoNex
             lat_sec_res += ".";
             index_en_cours += 2;
             lat_sec_res += FSearthtile_filename.Substring(index_en_cours, 2);
-            lat1_sec = double.Parse(lat_sec_res);
+            lat1_sec = double.Parse(lat_sec_res, CultureInfo.InvariantCulture);
 
             /////REcherche du 4eme
             for (int i = 0; i <= 1; i++)
@@ -1892,7 +1893,7 @@ namespace WelvoNex
             lon_sec_res += ".";
             index_en_cours += 2;
             lon_sec_res += FSearthtile_filename.Substring(index_en_cours, 2);
-            lon1_sec = double.Parse(lon_sec_res);
+            lon1_sec = double.Parse(lon_sec_res, CultureInfo.InvariantCulture);
 
             //Coordonnée du SO dalle
             Zenreza.AGNLocation.Coordinates lat = new Zenreza.AGNLocation.Coordinates(lat1_deg, lat1_min, lat1_sec, "latitude", hemisph_Lat);
@@ -2056,8 +2057,8 @@ namespace WelvoNex
                     MajCalculs();
                     CreatAGNObject_Dll();
 
-                    // For example, with 10 files and i = 0, the estimate multiplies by 11.
-                    string time_remain = GetTimeRemaining(dt_start, dt_old, list_en_cours_selected.Count + 1 - i);
+                    // For example, with 10 files and i = 0, the estimate multiplies by 9.
+                    string time_remain = GetTimeRemaining(dt_start, dt_old, list_en_cours_selected.Count - 1 - i);
 
                     toolStripLabel1.Text = " " + txt_en_cours + " created" + " - " + (i + 1) + "/" + list_en_cours_selected.Count + " files - " + "Remaining time: " + time_remain;
                 }

@@ -113,8 +113,13 @@ namespace WelvoNex.Tests
                     int filtered = cells();
                     setup.chkB_Max_Brightness.Checked = false;
                     Assert.False(setup.trkB_bright_04.Enabled);
-                    Assert.True(cells() > filtered);
+                    int unlimited = cells();
+                    Assert.True(unlimited > filtered);
 
+                    setup.txtB_limit.Text = "";
+                    setup.chkB_limit.Checked = true;
+                    Assert.Equal(unlimited, cells());
+                    setup.chkB_limit.Checked = false;
                     setup.txtB_limit.Text = "50";
                     setup.chkB_limit.Checked = true;
                     Assert.Equal("50", session.Text("lbl_nb_poly"));

@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenreza.File;
@@ -46,6 +48,45 @@ namespace WelvoNex.Tests
                     Assert.Equal(95, session.Form.frm_setup.trkB_width.Value);
                     Assert.Equal("Shrub dry", session.Form.frm_fs9.cmB_vegclass1.SelectedItem);
                     Assert.Equal(folder, session.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_comma_decimal_system_starts_saves_with_dots_reads_back_and_names_area_tiles()
+        {
+            Ui.Run(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                try
+                {
+                    using (Session session = new Session())
+                    {
+                        session.Click("btn_setup");
+                        session.Click("btn_FS9");
+                        Ui.Slide(session.Form.frm_setup.trkB_width, 95);
+                        Ui.Slide(session.Form.frm_setup.trkB_rough_00, 120);
+                        Ui.Press(session.Form.frm_setup, "Save setup");
+                        Ui.Press(session.Form.frm_fs9, "Save");
+                    }
+                    Assert.Equal("9.5", Session.IniValue("Detection", "Tree_width"));
+                    Assert.Equal("1.2,0.8,0.8,0.81,0.81,1.04,0.56,0.79,0.3,0.2", Session.IniValue("Detection", "Rough"));
+                    Assert.Equal("17.8", Session.IniValue("FS9_Setup", "Class1_max"));
+
+                    using (Session session = new Session(keepIni: true))
+                    {
+                        Assert.Equal(95, session.Form.frm_setup.trkB_width.Value);
+                        Assert.Equal(1780, session.Form.frm_fs9.trkB_class01_max.Value);
+                        string folder = Tiles.NewFolder();
+                        Tiles.Bmp(folder, "Tile_Area_1_N045113000_2_E005420000.bmp");
+                        session.OpenFolder(folder);
+                        Assert.Equal("011222332202321", session.Text("lbl_pict_name"));
+                    }
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
                 }
             });
         }
