@@ -256,27 +256,75 @@ namespace WelvoNex.Tests
             });
         }
 
+        /// <summary>
+        /// A folder of reference images for ImagesType, which opens folder + "\\" + name: GDI+
+        /// under Mono takes that as it is, backslash and all, so each is saved under that name too.
+        /// </summary>
+        private static string References(params Bitmap[] references)
+        {
+            string folder = Tiles.NewFolder();
+            for (int i = 0; i < references.Length; i++)
+                using (references[i])
+                {
+                    references[i].Save(Path.Combine(folder, "ref" + i + ".bmp"));
+                    references[i].Save(folder + "\\" + "ref" + i + ".bmp");
+                }
+            return folder;
+        }
+
+        private static Bitmap Solid(int size, Color color)
+        {
+            Bitmap bitmap = new Bitmap(size, size, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(bitmap))
+                g.Clear(color);
+            return bitmap;
+        }
+
         [Fact]
         public void Images_type_scores_an_image_like_its_references_above_an_unlike_one()
         {
-            string folder = Tiles.NewFolder();
-            for (int i = 0; i < 3; i++)
-                using (Bitmap reference = Tiles.Draw(64 + 16 * i))
-                {
-                    reference.Save(Path.Combine(folder, "ref" + i + ".bmp"));
-                    // ImagesType opens folder + "\\" + name, which GDI+ under Mono takes as it is,
-                    // backslash and all: the reference is saved under that name too.
-                    reference.Save(folder + "\\" + "ref" + i + ".bmp");
-                }
-            ImagesType type = new ImagesType(folder);
+            ImagesType type = new ImagesType(References(Tiles.Draw(64), Tiles.Draw(80), Tiles.Draw(96)));
             Assert.Equal(3, type.Infos.count);
             using (Bitmap like = Tiles.Draw(72))
-            using (Bitmap unlike = new Bitmap(72, 72))
-            {
-                using (Graphics g = Graphics.FromImage(unlike))
-                    g.Clear(Color.FromArgb(200, 30, 60));
+            using (Bitmap unlike = Solid(72, Color.FromArgb(200, 30, 60)))
                 Assert.True(type.GetImageScore(like) > type.GetImageScore(unlike));
-            }
+
+            // A folder without bitmaps gives an empty category, as a missing folder does.
+            Assert.Equal(0, new ImagesType(Tiles.NewFolder()).Infos.count);
+        }
+
+        [Fact]
+        public void The_channel_difference_bonus_falls_from_the_middle_of_the_range_and_a_one_value_range_scores_finite()
+        {
+            ImagesType type = new ImagesType(References(Solid(8, Color.FromArgb(140, 95, 45)), Solid(8, Color.FromArgb(150, 100, 50)), Solid(8, Color.FromArgb(160, 110, 60))));
+            ImageInfos infos;
+            using (Bitmap image = Solid(8, Color.FromArgb(150, 100, 50)))
+                infos = new ImageInfos(image);
+            Func<int, int, double> score = (min, max) =>
+            {
+                type.Infos.R_G_min = min;
+                type.Infos.R_G_max = max;
+                return type.GetImageScore(infos);
+            };
+            // Red - green is 50: 1 from the middle of 29..69 gives a bonus of 0.95, 18 from the
+            // middle of 48..88 gives 0.1.
+            double nearMiddle = score(29, 69), nearBound = score(48, 88);
+            Assert.Equal(0.85, nearMiddle - nearBound, 3);
+            // Outside a range of one value, as from one reference image, no bonus and no NaN.
+            Assert.Equal(nearBound - 0.1, score(40, 40), 3);
+        }
+
+        [Fact]
+        public void Colour_measures_hold_for_a_large_picture_and_on_the_Lab_scale()
+        {
+            // 9 million white pixels sum to more than an int holds.
+            using (Bitmap large = Solid(3000, Color.White))
+                Assert.Equal(255, new ImageInfos(large).Red.median);
+
+            BitmapTables table = new BitmapTables(new Bitmap(4, 4));
+            Assert.Equal(new[] { 100.0, 0, 0 }, table.XYZ_to_Lab(0.964296f, 1f, 0.825105f).Select(v => Math.Round(v, 3)));
+            // Below 0.008856 the curve is linear: L = 903.3 * Y.
+            Assert.Equal(4.516, table.XYZ_to_Lab(0.004821f, 0.005f, 0.004126f)[0], 3);
         }
     
         [Fact]

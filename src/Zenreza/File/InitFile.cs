@@ -27,56 +27,62 @@ namespace Zenreza.File
             int start;
             int end;
             Sections = new List<Section>();
-            StreamReader Sr = new StreamReader(Path);
-
-            Section OneSection = new Section();
-
-            while ((line = Sr.ReadLine()) != null)
+            StreamReader Sr = new StreamReader(Path, Encoding.Default);
+            // Read in the same code page that Save writes, and closed even when a line fails to
+            // parse.
+            try
             {
+                Section OneSection = new Section();
 
-                // Any line containing "[" starts a section, and its name is taken as everything
-                // between the first and last character, so the bracket must be at the start and
-                // end of the line.
-                if ((start = line.IndexOf("[", 0)) != -1)
+                while ((line = Sr.ReadLine()) != null)
                 {
-                    // Entries before the first section header go into a nameless section that is
-                    // never added, so they are dropped.
-                    if (OneSection.Name != null)
+
+                    // Any line containing "[" starts a section, and its name is taken as everything
+                    // between the first and last character, so the bracket must be at the start and
+                    // end of the line.
+                    if ((start = line.IndexOf("[", 0)) != -1)
                     {
-                        Sections.Add(OneSection);
+                        // Entries before the first section header go into a nameless section that is
+                        // never added, so they are dropped.
+                        if (OneSection.Name != null)
+                        {
+                            Sections.Add(OneSection);
+                        }
+
+                        OneSection = new Section();
+                        OneSection.Name = line.Substring(1, line.Length - 2);
+                    }
+                    // A header line containing "=" is also parsed as an entry of the new section.
+                    if ((end = line.IndexOf("=", 0)) != -1)
+                    {
+                        start = line.IndexOf("=", 0) + 1;
+                        int test;
+                        Parametre param = new Parametre();
+
+                        param.Name = line.Substring(0, start - 1);
+                        // Values split on every comma; "a=1,,2" yields "1", "", "2", and "a=" yields
+                        // one empty value.
+                        while ((test = line.IndexOf(",", start)) != -1)
+                        {
+                            param.Values.Add(line.Substring(start, test - start));
+                            start = test + 1;
+                        }
+                        param.Values.Add(line.Substring(start, line.Length - start));
+                        OneSection.Parametres.Add(param);
+
                     }
 
-                    OneSection = new Section();
-                    OneSection.Name = line.Substring(1, line.Length - 2);
                 }
-                // A header line containing "=" is also parsed as an entry of the new section.
-                if ((end = line.IndexOf("=", 0)) != -1)
+                if (OneSection.Name != null)
                 {
-                    start = line.IndexOf("=", 0) + 1;
-                    int test;
-                    Parametre param = new Parametre();
-
-                    param.Name = line.Substring(0, start - 1);
-                    // Values split on every comma; "a=1,,2" yields "1", "", "2", and "a=" yields
-                    // one empty value.
-                    while ((test = line.IndexOf(",", start)) != -1)
-                    {
-                        param.Values.Add(line.Substring(start, test - start));
-                        start = test + 1;
-                    }
-                    param.Values.Add(line.Substring(start, line.Length - start));
-                    OneSection.Parametres.Add(param);
-
+                    Sections.Add(OneSection);
                 }
-
             }
-            if (OneSection.Name != null)
+            finally
             {
-                Sections.Add(OneSection);
+                Sr.Close();
+                Sr.Dispose();
             }
-
-            Sr.Close();
-            Sr.Dispose();
         }
 
         public void Save()

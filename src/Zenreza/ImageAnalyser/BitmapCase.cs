@@ -57,7 +57,9 @@ namespace Zenreza.ImageAnalyser
         public void Draw(Graphics obj_graph)
         {
             // Only the outline is drawn, in green, at the cell's pixel rectangle.
-            obj_graph.DrawRectangle(new Pen(new SolidBrush(Color.Green)), new Rectangle(X1, Y1, width, height));
+            using (SolidBrush brush = new SolidBrush(Color.Green))
+            using (Pen pen = new Pen(brush))
+                obj_graph.DrawRectangle(pen, new Rectangle(X1, Y1, width, height));
         }
     }
 }

@@ -342,6 +342,8 @@ namespace Zenreza.ImageAnalyser
                 Pen pen = new Pen(solidbrush);
 
                 g.DrawLine(pen, new Point(i, 0), new Point(i, bitmap_Height));
+                pen.Dispose();
+                solidbrush.Dispose();
 
                 
 
@@ -351,6 +353,9 @@ namespace Zenreza.ImageAnalyser
             Pen pen2 = new Pen(solidbrush2);
 
             g.DrawLine(pen2, new Point(index_max,0), new Point(index_max, bitmap_Height));
+            pen2.Dispose();
+            solidbrush2.Dispose();
+            g.Dispose();
 
             PictB.Image = bitmap;
             PictB.Refresh();
@@ -371,8 +376,11 @@ namespace Zenreza.ImageAnalyser
                     Pen pen = new Pen(SolidB);
 
                     g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
+                    pen.Dispose();
+                    SolidB.Dispose();
                 }
             }
+            g.Dispose();
             pictB.Refresh();
         }
 
@@ -394,8 +402,11 @@ namespace Zenreza.ImageAnalyser
                     {
                         g.DrawRectangle(pen, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
                     }
+                    pen.Dispose();
                 }
             }
+            SolidB.Dispose();
+            g.Dispose();
 
             pictB.Refresh();
         }
@@ -428,8 +439,11 @@ namespace Zenreza.ImageAnalyser
                     {
                         g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
                     }
+                    pen.Dispose();
+                    SolidB.Dispose();
                 }
             }
+            g.Dispose();
 
             pictB.Refresh();
         }
@@ -460,8 +474,11 @@ namespace Zenreza.ImageAnalyser
                     {
                         g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
                     }
+                    pen.Dispose();
+                    SolidB.Dispose();
                 }
             }
+            g.Dispose();
 
             pictB.Refresh();
         }
@@ -1192,8 +1209,8 @@ namespace Zenreza.ImageAnalyser
                     {
                         for (int j = -1; j <= 1; j++)
                         {
-                            if ((x + i > 0) && (x + i < bitmap_Width) &&
-                                (y + j > 0) && (y + j < bitmap_Height))
+                            if ((x + i >= 0) && (x + i < bitmap_Width) &&
+                                (y + j >= 0) && (y + j < bitmap_Height))
                             {
                                 result += Math.Abs(val_pix - Saturation_Tab[x + i, y + j]);
                                 cpt++;
@@ -1480,7 +1497,7 @@ namespace Zenreza.ImageAnalyser
             double var_x = x / ref_x;
             double var_y = y / ref_y;
             double var_z = z / ref_z;
-            float threshold = 3f;
+            float threshold = 0.008856f;
 
             if (var_x > threshold)
             {
@@ -1488,7 +1505,7 @@ namespace Zenreza.ImageAnalyser
             }
             else
             {
-                var_x = 7.787 * var_x + 0;
+                var_x = 7.787 * var_x + 16.0 / 116;
             }
             if (var_y > threshold)
             {
@@ -1496,7 +1513,7 @@ namespace Zenreza.ImageAnalyser
             }
             else
             {
-                var_y = 7.787 * var_y + 0;
+                var_y = 7.787 * var_y + 16.0 / 116;
             }
             if (var_z > threshold)
             {
@@ -1504,7 +1521,7 @@ namespace Zenreza.ImageAnalyser
             }
             else
             {
-                var_z = 7.787 * var_z + 0;
+                var_z = 7.787 * var_z + 16.0 / 116;
             }
 
             //CIE-L*ab

@@ -40,9 +40,9 @@ namespace Zenreza.ImageAnalyser
             Green.min = 255;
             Blue.min = 255;
 
-            int totalred = 0;
-            int totalgreen = 0;
-            int totalblue = 0;
+            long totalred = 0;
+            long totalgreen = 0;
+            long totalblue = 0;
 
             Total_pixel = 0;
 
@@ -59,8 +59,7 @@ namespace Zenreza.ImageAnalyser
 
                     color = Color.FromArgb(pixelData.red, pixelData.green, pixelData.blue);
 
-                    // Integer sums hold up to 255 per pixel, so they stay within int for about 8.4
-                    // million pixels (2^31 / 255).
+                    // Long sums hold up to 255 per pixel, so a picture of any size fits.
                     totalred += pixelData.red;
                     totalgreen += pixelData.green;
                     totalblue += pixelData.blue;

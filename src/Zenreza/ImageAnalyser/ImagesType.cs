@@ -211,17 +211,19 @@ namespace Zenreza.ImageAnalyser
                 foreach (string path in listnomfichier)
                 {
                     string NomFichier = path;
-                    // Each Bitmap is kept in use until its ImageInfos is built and is never
-                    // disposed here, so the file stays locked until the garbage collector releases
-                    // it.
-                    Bitmap bmp_safe = new Bitmap(path_dossier + "\\" + NomFichier);
-                    ImageInfos unImageInfos = new ImageInfos(bmp_safe);
-                    List_ImageInfos.Add(unImageInfos);
+                    // Each Bitmap is kept in use until its ImageInfos is built, then disposed, so
+                    // the file is released at once.
+                    using (Bitmap bmp_safe = new Bitmap(path_dossier + "\\" + NomFichier))
+                    {
+                        ImageInfos unImageInfos = new ImageInfos(bmp_safe);
+                        List_ImageInfos.Add(unImageInfos);
+                    }
                 }
 
-                // An empty folder reaches GetMaxMinMoyFromList with an empty list, which makes its
-                // count zero.
-                this.Infos = GetMaxMinMoyFromList(List_ImageInfos);
+                // A folder with no bitmap leaves Infos empty, as a missing folder does, since
+                // averaging an empty list divides by a count of zero.
+                if (List_ImageInfos.Count > 0)
+                    this.Infos = GetMaxMinMoyFromList(List_ImageInfos);
             }
         }
 
@@ -270,11 +272,11 @@ namespace Zenreza.ImageAnalyser
         public double GetImageScore(Bitmap bmp_safe)
         {
             // A value exactly equal to the average matches neither branch, so its sub-score stays
-            // 0 rather than the top score of 1.
-            double s_hue = 0;
-            double s_sat = 0;
-            double s_lumi = 0;
-            double s_SL = 0;
+            // at the top score of 1.
+            double s_hue = 1;
+            double s_sat = 1;
+            double s_lumi = 1;
+            double s_SL = 1;
             ImageInfos unImageInfos= new ImageInfos(bmp_safe);
 
             if (unImageInfos.Hue > Infos.Hue_Moyen)
@@ -508,17 +510,17 @@ namespace Zenreza.ImageAnalyser
             if (RG <= Infos.R_G_max && RG >= Infos.R_G_min)
             {
                 s_RG++; 
-                // middle is half the width of the range, not its midpoint. For example, with min
-                // 20 and max 60 it is 20 rather than 40.
-                float middle = (Infos.R_G_max-Infos.R_G_min)/2f;
-                double new_rg = 0;               
+                // middle is the midpoint of the range. For example, with min 20 and max 60 it is
+                // 40. The bonus is 1 there and falls to 0 at either bound.
+                float middle = (Infos.R_G_max + Infos.R_G_min) / 2f;
+                double new_rg = 1;               
                 if (RG < middle)
                 {
-                    new_rg = ((float)(middle - RG) / (float)(middle - Infos.R_G_min))+1;
+                    new_rg = (-((float)(middle - RG) / (float)(middle - Infos.R_G_min)))+1;
                 }
                 if (RG > middle)
                 {
-                    new_rg = (-((float)(middle - RG) / (float)(Infos.R_G_max - middle)))+1;                 
+                    new_rg = ((float)(middle - RG) / (float)(Infos.R_G_max - middle))+1;                 
                 }
                 // Only positive bonuses are added, so a bonus never lowers s_new.
                 if(new_rg>0)
@@ -530,27 +532,27 @@ namespace Zenreza.ImageAnalyser
             {
                 if (RG < Infos.R_G_min)
                 {
-                    // The integer width / 2 truncates first; a width of 0 or 1 gives a divisor of
-                    // 0, which yields ±Infinity or NaN as a float.
-                    s_RG = -((float)(Infos.R_G_min - RG) / (float)((Infos.R_G_max - Infos.R_G_min)/2))+1;
+                    // The divisor is half the width of the range, at least 1, so a range of one
+                    // value, as from a single reference image, still gives a finite score.
+                    s_RG = -((float)(Infos.R_G_min - RG) / Math.Max((Infos.R_G_max - Infos.R_G_min) / 2f, 1f))+1;
                 }
                 if (RG > Infos.R_G_max)
                 {
-                    s_RG = -((float)(RG - Infos.R_G_max) / (float)((Infos.R_G_max - Infos.R_G_min)/2))+1;
+                    s_RG = -((float)(RG - Infos.R_G_max) / Math.Max((Infos.R_G_max - Infos.R_G_min) / 2f, 1f))+1;
                 }
             }
             if (RB <= Infos.R_B_max && RB >= Infos.R_B_min)
             {
                 s_RB++;
-                float middle = (Infos.R_B_max - Infos.R_B_min) / 2f;
-                double new_rb = 0;
+                float middle = (Infos.R_B_max + Infos.R_B_min) / 2f;
+                double new_rb = 1;
                 if (RB < middle)
                 {
-                    new_rb = ((float)(middle - RB) / (float)(middle - Infos.R_B_min)) + 1;
+                    new_rb = (-((float)(middle - RB) / (float)(middle - Infos.R_B_min))) + 1;
                 }
                 if (RB > middle)
                 {
-                    new_rb = (-((float)(middle - RB) / (float)(Infos.R_B_max - middle))) + 1;
+                    new_rb = ((float)(middle - RB) / (float)(Infos.R_B_max - middle)) + 1;
                 }
                 if (new_rb > 0)
                 {
@@ -561,25 +563,25 @@ namespace Zenreza.ImageAnalyser
             {
                 if (RB < Infos.R_B_min)
                 {
-                    s_RB = -((float)(Infos.R_B_min - RB) / (float)((Infos.R_B_max - Infos.R_B_min) / 2))+1;
+                    s_RB = -((float)(Infos.R_B_min - RB) / Math.Max((Infos.R_B_max - Infos.R_B_min) / 2f, 1f))+1;
                 }
                 if (RB > Infos.R_B_max)
                 {
-                    s_RB = -((float)(RB - Infos.R_B_max) / (float)((Infos.R_B_max - Infos.R_B_min) / 2))+1;
+                    s_RB = -((float)(RB - Infos.R_B_max) / Math.Max((Infos.R_B_max - Infos.R_B_min) / 2f, 1f))+1;
                 }
             }
             if (GB <= Infos.G_B_max && GB >= Infos.G_B_min)
             {
                 s_GB++;
-                float middle = (Infos.G_B_max - Infos.G_B_min) / 2f;
-                double new_gb = 0;
+                float middle = (Infos.G_B_max + Infos.G_B_min) / 2f;
+                double new_gb = 1;
                 if (GB < middle)
                 {
-                    new_gb = ((float)(middle - GB) / (float)(middle - Infos.G_B_min)) + 1;
+                    new_gb = (-((float)(middle - GB) / (float)(middle - Infos.G_B_min))) + 1;
                 }
                 if (GB > middle)
                 {
-                    new_gb = (-((float)(middle - GB) / (float)(Infos.G_B_max - middle))) + 1;
+                    new_gb = ((float)(middle - GB) / (float)(Infos.G_B_max - middle)) + 1;
                 }
                 if (new_gb > 0)
                 {
@@ -590,11 +592,11 @@ namespace Zenreza.ImageAnalyser
             {
                 if (GB < Infos.G_B_min)
                 {
-                    s_GB = -((float)(Infos.G_B_min - GB) / (float)((Infos.G_B_max - Infos.G_B_min) / 2))+1;
+                    s_GB = -((float)(Infos.G_B_min - GB) / Math.Max((Infos.G_B_max - Infos.G_B_min) / 2f, 1f))+1;
                 }
                 if (GB > Infos.G_B_max)
                 {
-                    s_GB = -((float)(GB - Infos.G_B_max) / (float)((Infos.G_B_max - Infos.G_B_min) / 2))+1;
+                    s_GB = -((float)(GB - Infos.G_B_max) / Math.Max((Infos.G_B_max - Infos.G_B_min) / 2f, 1f))+1;
                 }
             }
             
@@ -602,7 +604,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Red.median <= Infos.Red_med_max && ImageInfos.Red.median >= Infos.Red_med_min)
             {
                 s_Red++;
-                double new_r = 0;
+                double new_r = 1;
                 if (ImageInfos.Red.median > Infos.Red_moyen)
                 {
                     // Inside the range this is 1 at the average and 0 at the bound. Because
@@ -636,7 +638,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Green.median <= Infos.Green_med_max && ImageInfos.Green.median >= Infos.Green_med_min)
             {
                 s_Green++;
-                double new_g = 0;
+                double new_g = 1;
                 if (ImageInfos.Green.median > Infos.Green_moyen)
                 {
                     new_g = (-(((float)(ImageInfos.Green.median - Infos.Green_moyen) / (float)(Infos.Green_med_max - Infos.Green_moyen)) - 1));
@@ -665,7 +667,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Blue.median <= Infos.Blue_med_max && ImageInfos.Blue.median >= Infos.Blue_med_min)
             {
                 s_Blue++;
-                double new_b = 0;
+                double new_b = 1;
                 if (ImageInfos.Blue.median > Infos.Blue_moyen)
                 {
                     new_b = (-(((float)(ImageInfos.Blue.median - Infos.Blue_moyen) / (float)(Infos.Blue_med_max - Infos.Blue_moyen)) - 1));
@@ -694,7 +696,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Hue <= Infos.Hue_max && ImageInfos.Hue >= Infos.Hue_min)
             {
                 s_hue++;
-                double new_h = 0;
+                double new_h = 1;
                 if (ImageInfos.Hue > Infos.Hue_Moyen)
                 {
                     new_h = (-(((float)(ImageInfos.Hue - Infos.Hue_Moyen) / (float)(Infos.Hue_max - Infos.Hue_Moyen)) - 1));
@@ -722,7 +724,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Sat <= Infos.Sat_max && ImageInfos.Sat >= Infos.Sat_min)
             {
                 s_sat++;
-                double new_s = 0;
+                double new_s = 1;
                 if (ImageInfos.Sat > Infos.Sat_Moyen)
                 {
                     new_s = (-(((float)(ImageInfos.Sat - Infos.Sat_Moyen) / (float)(Infos.Sat_max - Infos.Sat_Moyen)) - 1));
@@ -751,7 +753,7 @@ namespace Zenreza.ImageAnalyser
             if (ImageInfos.Lumi <= Infos.Lumi_max && ImageInfos.Lumi >= Infos.Lumi_min)
             {
                 s_lumi++;
-                double new_l = 0;
+                double new_l = 1;
                 if (ImageInfos.Lumi > Infos.Lumi_Moyen)
                 {
                     new_l = (-(((float)(ImageInfos.Lumi - Infos.Lumi_Moyen) / (float)(Infos.Lumi_max - Infos.Lumi_Moyen)) - 1));
@@ -784,7 +786,7 @@ namespace Zenreza.ImageAnalyser
             if (l <= l_max && l >= l_min)
             {
                 s_SL++;
-                double new_L = 0;
+                double new_L = 1;
                 if (l > l_moy)
                 {
                     new_L = (-(((float)(l - l_moy) / (float)(l_max - l_moy)) - 1));
