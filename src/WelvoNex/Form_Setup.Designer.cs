@@ -872,7 +872,7 @@ namespace WelvoNex {
             this.chkB_Max_Brightness.TabIndex = 15;
             this.chkB_Max_Brightness.Text = "Max. Brightness";
             this.chkB_Max_Brightness.UseVisualStyleBackColor = true;
-            this.chkB_Max_Brightness.CheckedChanged += new System.EventHandler(this.ckkB_Max_Brightness_CheckedChanged);
+            this.chkB_Max_Brightness.CheckedChanged += new System.EventHandler(this.chkB_Max_Brightness_CheckedChanged);
             // 
             // chkB_roughTreeEffect
             // 

@@ -89,7 +89,7 @@ namespace WelvoNex
             }
         }
 
-        private void ckkB_Max_Brightness_CheckedChanged(object sender, EventArgs e)
+        private void chkB_Max_Brightness_CheckedChanged(object sender, EventArgs e)
         {
             CheckBox chkB = sender as CheckBox;
             if (!chkB.Checked)

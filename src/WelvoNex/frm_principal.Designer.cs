@@ -461,7 +461,7 @@ namespace WelvoNex
             this.btn_FS9.Text = "FS9";
             this.btn_FS9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btn_FS9.UseVisualStyleBackColor = true;
-            this.btn_FS9.Click += new System.EventHandler(this.button1_Click);
+            this.btn_FS9.Click += new System.EventHandler(this.btn_FS9_Click);
             // 
             // btn_about
             // 

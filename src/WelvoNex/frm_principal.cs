@@ -515,7 +515,7 @@ namespace WelvoNex
 
 
 
-            frm_setup.trkB_shifting.Scroll += new EventHandler(trkB__shifting_Scroll);
+            frm_setup.trkB_shifting.Scroll += new EventHandler(trkB_shifting_Scroll);
             frm_setup.trkB_shifting.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trkB_simple_MouseUp);
 
             frm_setup.trkB_width.Scroll += new EventHandler(trkB_width_Scroll);
@@ -609,7 +609,7 @@ namespace WelvoNex
             MAJ_Setup_from_value("bright", num);
         }
 
-        private void trkB__shifting_Scroll(object sender, EventArgs e)
+        private void trkB_shifting_Scroll(object sender, EventArgs e)
         {
             TrackBar trkB = sender as TrackBar;
             // For example, a value of 37 gives 0.37.
@@ -1036,8 +1036,8 @@ namespace WelvoNex
         private void MAJ_Setup_from_value(string name, int index)
         {
             // Builds names like "lbl_bright_03". Find must return a match, or indexing [0] throws.
-            string truc = "lbl_" + name + "_0" + index;
-            Control[] ctrl = frm_setup.Controls.Find(truc, true);
+            string lbl_name = "lbl_" + name + "_0" + index;
+            Control[] ctrl = frm_setup.Controls.Find(lbl_name, true);
             Label lbl = ctrl[0] as Label; ;
             if (name == "bright")
             {
@@ -2168,7 +2168,7 @@ namespace WelvoNex
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_FS9_Click(object sender, EventArgs e)
         {
             if (frm_fs9.Visible == false)
             {

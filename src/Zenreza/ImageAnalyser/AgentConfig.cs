@@ -3,7 +3,7 @@ namespace Zenreza.ImageAnalyser
     /// <summary>
     /// Hue, saturation and lightness bounds plus a threshold used to pick out matching cells.
     /// </summary>
-    public class AgenTConfig
+    public class AgentConfig
     {
         public float Hue_max { get; set; }
         public float Hue_min { get; set; }

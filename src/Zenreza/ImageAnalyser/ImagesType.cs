@@ -175,7 +175,7 @@ namespace Zenreza.ImageAnalyser
             // Every coefficient left unset here, including the R_G, R_B and G_B ones, stays at 0,
             // so those terms add nothing to a score.
             this.Infos = new GroupeInfos();
-            this.AgenTConf = new AgenTConfig();
+            this.AgentConf = new AgentConfig();
             this.Coef_Hue = 10;
             this.Coef_Lumi = 10;
             this.Coef_Sat = 10;
@@ -191,7 +191,7 @@ namespace Zenreza.ImageAnalyser
         public ImagesType(string path_dossier)
         {
             this.Infos = new GroupeInfos();
-            this.AgenTConf = new AgenTConfig();
+            this.AgentConf = new AgentConfig();
             this.Coef_Hue = 10;
             this.Coef_Lumi = 10;
             this.Coef_Sat = 10;
@@ -241,12 +241,12 @@ namespace Zenreza.ImageAnalyser
         /// <summary> 
         /// Config du réseau de neuronnes d'un type d'image (corespond a la classe ... qui procration ...)
         /// </summary>
-        public AgenTConfig AgenTConf { get; set; }
+        public AgentConfig AgentConf { get; set; }
 
         /// <summary>
         /// Only the value stored here is read; this class never uses it.
         /// </summary>
-        public int IndexAgenTConf { get; set; }
+        public int IndexAgentConf { get; set; }
 
         //les coeficiants que chaque caracteristique sera multiplié pour calculer le score
         public int Coef_Hue {get;set;}
