@@ -403,10 +403,6 @@ namespace WelvoNex
                     {
                         ctrl.Enabled = enabled;
                     }
-                    if (ctrl.GetType().Name.ToLower() == "textbox")
-                    {
-                        ctrl.Enabled = enabled;
-                    }
                     if (ctrl.GetType().Name.ToLower() == "combobox")
                     {
                         ctrl.Enabled = enabled;
@@ -444,10 +440,6 @@ namespace WelvoNex
                         ctrl.Enabled = enabled;
                     }
                     if (ctrl.GetType().Name.ToLower() == "trackbar")
-                    {
-                        ctrl.Enabled = enabled;
-                    }
-                    if (ctrl.GetType().Name.ToLower() == "textbox")
                     {
                         ctrl.Enabled = enabled;
                     }
@@ -1038,7 +1030,7 @@ namespace WelvoNex
             // Builds names like "lbl_bright_03". Find must return a match, or indexing [0] throws.
             string lbl_name = "lbl_" + name + "_0" + index;
             Control[] ctrl = frm_setup.Controls.Find(lbl_name, true);
-            Label lbl = ctrl[0] as Label; ;
+            Label lbl = ctrl[0] as Label;
             if (name == "bright")
             {
                 lbl.Text = coef_bright[index].ToString();

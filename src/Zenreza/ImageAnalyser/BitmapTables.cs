@@ -493,7 +493,7 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public void DrawAllCase4(PictureBox pictB, float random_gap, bool rough_filter_actif)
         {
-            float bright_min = Setup_Bright_min; ;
+            float bright_min = Setup_Bright_min;
 
             float gap_value = 0;
             if(random_gap != 0)
@@ -716,7 +716,7 @@ namespace Zenreza.ImageAnalyser
 
             list_Case_valid = new List<BitmapCase>();
 
-            float bright_min = Setup_Bright_min; ;            
+            float bright_min = Setup_Bright_min;
 
             int threshold_histo = 1;
 
@@ -754,7 +754,7 @@ namespace Zenreza.ImageAnalyser
 
             List<BitmapCase> list_Case_valid = new List<BitmapCase>();
 
-            float bright_min = Setup_Bright_min; ;            
+            float bright_min = Setup_Bright_min;
 
             int threshold_histo = 1;
 
@@ -842,7 +842,7 @@ namespace Zenreza.ImageAnalyser
         public List<ligne_AGNRectangularVegetation> FillAGNobject_Cas4_old(PictureBox pictB, float random_gap, bool rough_filter_actif,
                                                                 bool bright_filter_actif, string GUID)
         {
-            float bright_min = Setup_Bright_min; ;
+            float bright_min = Setup_Bright_min;
             
 
             float gap_value = 0;
@@ -900,7 +900,7 @@ namespace Zenreza.ImageAnalyser
         public List<ligne_AGNRectangularVegetation> FillAGNobject_Cas4_old2(PictureBox pictB, float random_gap, bool rough_filter_actif,
                                                         bool bright_filter_actif, string GUID)
         {
-            float bright_min = Setup_Bright_min; ;
+            float bright_min = Setup_Bright_min;
 
             float gap_value = 0;
             if (random_gap != 0)
