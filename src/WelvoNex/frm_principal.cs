@@ -795,7 +795,7 @@ namespace WelvoNex
             catch
             {
                 SaveParametres.Sections[1].Parametres.Add(new Zenreza.File.Parametre("Default_GUID", "EB4AE517-06A4-4CB6-8762-9D2328BF286D"));
-                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID.ToString();
+                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID;
             }
 
             ////ajout contrôle present CheckBox state because doesn't exist!
@@ -937,12 +937,12 @@ namespace WelvoNex
             catch { }
             try
             {
-                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID.ToString();
+                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID;
             }
             catch
             {
                 SaveParametres.Sections[1].Parametres.Add(new Zenreza.File.Parametre("Default_GUID", "EB4AE517-06A4-4CB6-8762-9D2328BF286D"));
-                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID.ToString();
+                SaveParametres.Sections[1].Parametres[6].Values[0] = default_GUID;
             }
 
             try
@@ -1121,7 +1121,7 @@ namespace WelvoNex
 
             // Shows the raw trackbar value, while overall stores Value/100. For example, 42 is
             // shown for 0.42.
-            frm_fs9.lbl_overall.Text = ((float)frm_fs9.trkB_overall.Value).ToString();
+            frm_fs9.lbl_overall.Text = frm_fs9.trkB_overall.Value.ToString();
             frm_fs9.lbl_relative_01.Text = "Class01: " + frm_fs9.trkB_relative.Value;
             // The two class percentages always add up to 100.
             frm_fs9.lbl_relative_02.Text = "Class02: " + (100 - frm_fs9.trkB_relative.Value);
@@ -1235,9 +1235,7 @@ namespace WelvoNex
             {
                 textureImage = new AllTextureLoader().Read(path);
             }
-            Image image = textureImage.Image;
-            Bitmap bitmap = (Bitmap)image;
-            return bitmap;
+            return (Bitmap)textureImage.Image;
         }
            
 
@@ -1327,7 +1325,6 @@ namespace WelvoNex
         private void txt2AGN_convert_FSX(string nom_fichier_txt)
         {
             string dossier_txt2agn = System.Windows.Forms.Application.StartupPath;
-            string chem_txt2agn = dossier_txt2agn + "\\txt2agnx.exe";
             string dossier_work = dossier_txt2agn;
             string dossier_results = dossier_txt2agn + "\\results";
 
@@ -1366,7 +1363,6 @@ namespace WelvoNex
         {
             ///Conversion du .txt en .agn via l'extérieur  
             string dossier_txt2agn = System.Windows.Forms.Application.StartupPath;
-            string chem_txt2agn = dossier_txt2agn + "\\txt2agn9.exe";
             string dossier_work = dossier_txt2agn;
             string dossier_results = dossier_txt2agn + "\\results";
 
@@ -1398,7 +1394,6 @@ namespace WelvoNex
 
         private void MajLabelPicture()
         {
-            FileInfo fichier_en_cours = new FileInfo(list_en_cours[index_fichier]);
             lbl_pict_name.Text = num_dalle_en_cours;
             lbl_pict_size.Text = bmp_en_cours_safe.Width + "x" + bmp_en_cours_safe.Height;
             lbl_pict_bright_max.Text = "";
@@ -1490,8 +1485,8 @@ namespace WelvoNex
             float Seuil_eclairage_min = 0;
             float Seuil_pcent_pix_valid = 0;
 
-            int case_width = (int)(bitmap.Width / nbre_case_X);
-            int case_heigth = (int)(bitmap.Height / nbre_case_Y);
+            int case_width = bitmap.Width / nbre_case_X;
+            int case_heigth = bitmap.Height / nbre_case_Y;
             float ret=GetPourcentPixelValidCase(bitmap,Seuil_eclairage_max,Seuil_eclairage_min,case_width,case_heigth);
         }
 
@@ -1578,9 +1573,9 @@ namespace WelvoNex
             foreach (BitmapCase cap in list_case_valid)
             {
                 //Creation des decalages random
-                float shiftX = (float)(rnd.Next(-100, 100) / 100f * factor);
-                float shiftY = (float)(rnd.Next(-100, 100) / 100f * factor);
-                g.DrawRectangle(p, new Rectangle((int)(cap.X1+shiftX), (int)(cap.Y1+shiftY), (int)cap.width, (int)cap.height));
+                float shiftX = rnd.Next(-100, 100) / 100f * factor;
+                float shiftY = rnd.Next(-100, 100) / 100f * factor;
+                g.DrawRectangle(p, new Rectangle((int)(cap.X1+shiftX), (int)(cap.Y1+shiftY), cap.width, cap.height));
             }
             g.Dispose();
             pictB.Refresh();

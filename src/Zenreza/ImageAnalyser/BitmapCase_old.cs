@@ -65,9 +65,9 @@ namespace Zenreza.ImageAnalyser
                     // Gray uses the luma weights 0.299, 0.587 and 0.114, which add up to 1, so the
                     // truncated index stays within 0..255.
                     RGB_Histo_tab[0][(int)(0.114 * bitmap_tab.PixelColor_Tab[i, j].B + 0.587 * bitmap_tab.PixelColor_Tab[i, j].G + 0.299 * bitmap_tab.PixelColor_Tab[i, j].R)]++;
-                    RGB_Histo_tab[1][(int)(bitmap_tab.PixelColor_Tab[i, j].R)]++;
-                    RGB_Histo_tab[2][(int)(bitmap_tab.PixelColor_Tab[i, j].G)]++;
-                    RGB_Histo_tab[3][(int)(bitmap_tab.PixelColor_Tab[i, j].B)]++;
+                    RGB_Histo_tab[1][bitmap_tab.PixelColor_Tab[i, j].R]++;
+                    RGB_Histo_tab[2][bitmap_tab.PixelColor_Tab[i, j].G]++;
+                    RGB_Histo_tab[3][bitmap_tab.PixelColor_Tab[i, j].B]++;
                 }
             // A zero width or height makes total zero; the float averages then become NaN and the
             // integer division throws.

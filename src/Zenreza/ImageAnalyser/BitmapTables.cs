@@ -124,9 +124,9 @@ namespace Zenreza.ImageAnalyser
                     // within 0..255 and the cast truncates it to a bin. Example: R=200, G=100,
                     // B=50 gives 59.8 + 58.7 + 5.7 = 124.2, so it goes in bin 124.
                     RGB_Histo_tab[0][(int)((0.114 * c.B + 0.587 * c.G + 0.299 * c.R))]++;
-                    RGB_Histo_tab[1][(int)(c.R)]++;
-                    RGB_Histo_tab[2][(int)(c.G)]++;
-                    RGB_Histo_tab[3][(int)(c.B)]++;
+                    RGB_Histo_tab[1][c.R]++;
+                    RGB_Histo_tab[2][c.G]++;
+                    RGB_Histo_tab[3][c.B]++;
                     // Runs the message loop once per pixel so the form keeps redrawing during a
                     // long scan. Other UI handlers can run here while the tables are only partly
                     // filled.
@@ -166,9 +166,9 @@ namespace Zenreza.ImageAnalyser
                     HUE_Tab[x, y] = c.GetHue();
                     
                     RGB_Histo_tab[0][(int)((0.114 * c.B + 0.587 * c.G + 0.299 * c.R))]++;
-                    RGB_Histo_tab[1][(int)(c.R)]++;
-                    RGB_Histo_tab[2][(int)(c.G)]++;
-                    RGB_Histo_tab[3][(int)(c.B)]++;
+                    RGB_Histo_tab[1][c.R]++;
+                    RGB_Histo_tab[2][c.G]++;
+                    RGB_Histo_tab[3][c.B]++;
                     Application.DoEvents();
                 }
             }  
@@ -200,8 +200,8 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public void FillCaseTable( int nb_colonne, int nb_ligne)
         {
-            int width = (int)(bitmap_Width / nb_colonne);
-            int height = (int)(bitmap_Height / nb_ligne);
+            int width = bitmap_Width / nb_colonne;
+            int height = bitmap_Height / nb_ligne;
             Case_Tab = new BitmapCase[nb_colonne, nb_ligne];
 
             for (int i = 0; i < nb_colonne; i++)
@@ -1322,9 +1322,9 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public void Radiometric_Filter(int Ref_Red, int Ref_Green, int Ref_Blue)
         {
-            int Apply_red = (int)(Ref_Red - Infos.Red.median);
-            int Apply_Green = (int)(Ref_Green - Infos.Green.median);
-            int Apply_Blue = (int)(Ref_Blue - Infos.Blue.median);
+            int Apply_red = Ref_Red - Infos.Red.median;
+            int Apply_Green = Ref_Green - Infos.Green.median;
+            int Apply_Blue = Ref_Blue - Infos.Blue.median;
 
             // The order matters. The pixels are shifted first, then brightness, saturation, hue
             // and the histograms are rebuilt from them. Only then are the percentile levels read
@@ -1437,10 +1437,6 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public double[] RGB_to_XYZ( Color color)
         {
-            int R = color.R;
-            int G = color.G;
-            int B = color.B;
-        
             // gamma correction
             // convert rgb input to sRGB system
             double var_R = color.R / 255f;

@@ -138,7 +138,7 @@ namespace Zenreza.ImageAnalyser
             Blue.median = (int)(totalblue / Total_pixel);
             // This averages the three already-truncated means with integer division. For example,
             // 100, 101 and 101 give 302 / 3 = 100.
-            Global.median = (int)((Red.median + Green.median + Blue.median) / 3);
+            Global.median = (Red.median + Green.median + Blue.median) / 3;
 
             unsafeBmp.UnlockBitmap();
             unsafeBmp.Dispose();
@@ -210,9 +210,9 @@ namespace Zenreza.ImageAnalyser
                     // 1, so the index stays within 0 to 255. For example, (R, G, B) = (200, 100,
                     // 50) gives 124.2, which lands in bin 124.
                     RGBColor_Histogram[0][(int)((0.114 * bitmap_tab.PixelColor_Tab[i,j].B) + (0.587 * bitmap_tab.PixelColor_Tab[i, j].G) + (0.299 * bitmap_tab.PixelColor_Tab[i, j].R))]++;
-                    RGBColor_Histogram[1][(int)bitmap_tab.PixelColor_Tab[i, j].R]++;
-                    RGBColor_Histogram[2][(int)bitmap_tab.PixelColor_Tab[i, j].G]++;
-                    RGBColor_Histogram[3][(int)bitmap_tab.PixelColor_Tab[i, j].B]++;
+                    RGBColor_Histogram[1][bitmap_tab.PixelColor_Tab[i, j].R]++;
+                    RGBColor_Histogram[2][bitmap_tab.PixelColor_Tab[i, j].G]++;
+                    RGBColor_Histogram[3][bitmap_tab.PixelColor_Tab[i, j].B]++;
 
                     totalred += bitmap_tab.PixelColor_Tab[i,j].R;
                     totalgreen += bitmap_tab.PixelColor_Tab[i, j].G;
@@ -254,8 +254,8 @@ namespace Zenreza.ImageAnalyser
                         minSat = saturation;
                         maxLum = luminance;
                         minLum = luminance;
-                        Global.max = (int)global;
-                        Global.min = (int)global;
+                        Global.max = global;
+                        Global.min = global;
                     }
                     else
                     {
@@ -273,11 +273,11 @@ namespace Zenreza.ImageAnalyser
                             minLum = luminance;
                         if (global > Global.max)
                         {
-                            Global.max = (int)global;
+                            Global.max = global;
                         }
                         if (global < Global.min)
                         {
-                            Global.min = (int)global;
+                            Global.min = global;
                         }
 
                     }
@@ -303,12 +303,12 @@ namespace Zenreza.ImageAnalyser
             Lumi_max = maxLum;
             Lumi_min = minLum;
 
-            Red.median = (int)(totalred / Total_pixel);
-            Green.median = (int)(totalgreen / Total_pixel);
-            Blue.median = (int)(totalblue / Total_pixel);
+            Red.median = totalred / Total_pixel;
+            Green.median = totalgreen / Total_pixel;
+            Blue.median = totalblue / Total_pixel;
             // Global.median is derived from the truncated channel means, not from the per-pixel
             // averages.
-            Global.median = (int)((Red.median + Green.median + Blue.median) / 3);
+            Global.median = (Red.median + Green.median + Blue.median) / 3;
 
 
         }
@@ -374,9 +374,9 @@ namespace Zenreza.ImageAnalyser
                     if (j >= bitmap_tab.bitmap_Height)
                         break;
                     RGBColor_Histogram[0][(int)((0.114 * bitmap_tab.PixelColor_Tab[i, j].B) + (0.587 * bitmap_tab.PixelColor_Tab[i, j].G) + (0.299 * bitmap_tab.PixelColor_Tab[i, j].R))]++;
-                    RGBColor_Histogram[1][(int)bitmap_tab.PixelColor_Tab[i, j].R]++;
-                    RGBColor_Histogram[2][(int)bitmap_tab.PixelColor_Tab[i, j].G]++;
-                    RGBColor_Histogram[3][(int)bitmap_tab.PixelColor_Tab[i, j].B]++;
+                    RGBColor_Histogram[1][bitmap_tab.PixelColor_Tab[i, j].R]++;
+                    RGBColor_Histogram[2][bitmap_tab.PixelColor_Tab[i, j].G]++;
+                    RGBColor_Histogram[3][bitmap_tab.PixelColor_Tab[i, j].B]++;
 
                     totalred += bitmap_tab.PixelColor_Tab[i, j].R;
                     totalgreen += bitmap_tab.PixelColor_Tab[i, j].G;
@@ -414,8 +414,8 @@ namespace Zenreza.ImageAnalyser
                         minSat = saturation;
                         maxLum = luminance;
                         minLum = luminance;
-                        Global.max = (int)global;
-                        Global.min = (int)global;
+                        Global.max = global;
+                        Global.min = global;
                     }
                     else
                     {
@@ -433,11 +433,11 @@ namespace Zenreza.ImageAnalyser
                             minLum = luminance;
                         if (global > Global.max)
                         {
-                            Global.max = (int)global;
+                            Global.max = global;
                         }
                         if (global < Global.min)
                         {
-                            Global.min = (int)global;
+                            Global.min = global;
                         }
                         
                     }
@@ -461,10 +461,10 @@ namespace Zenreza.ImageAnalyser
             Lumi_max = maxLum;
             Lumi_min = minLum;
 
-            Red.median = (int)(totalred / Total_pixel);
-            Green.median = (int)(totalgreen / Total_pixel);
-            Blue.median = (int)(totalblue / Total_pixel);
-            Global.median = (int)((Red.median + Green.median + Blue.median) / 3);
+            Red.median = totalred / Total_pixel;
+            Green.median = totalgreen / Total_pixel;
+            Blue.median = totalblue / Total_pixel;
+            Global.median = (Red.median + Green.median + Blue.median) / 3;
 
 
         }
@@ -522,9 +522,9 @@ namespace Zenreza.ImageAnalyser
                     totalblue += pixelData.blue;
 
                     RGBColor_Histogram[0][(int)((0.114 * pixelData.blue) + (0.587 * pixelData.green) + (0.299 * pixelData.red))]++;
-                    RGBColor_Histogram[1][(int)(pixelData.red)]++;
-                    RGBColor_Histogram[2][(int)pixelData.green]++;
-                    RGBColor_Histogram[3][(int)pixelData.blue]++;
+                    RGBColor_Histogram[1][pixelData.red]++;
+                    RGBColor_Histogram[2][pixelData.green]++;
+                    RGBColor_Histogram[3][pixelData.blue]++;
 
 
                     // split RGB into HSV

@@ -200,17 +200,12 @@ namespace Zenreza.ImageAnalyser
             // A missing folder is ignored without error and leaves Infos as an empty GroupeInfos.
             if (Directory.Exists(path_dossier))
             {
-                DirectoryInfo unDossier = new DirectoryInfo(path_dossier);
-                string RepDossier = unDossier.Name; 
-
-                List<string> listnomfichier = new List<string>();
                 // Only .bmp files are read, and the match is done by Directory.GetFiles.
-                listnomfichier = listNomfichiers(path_dossier, "*.bmp");
+                List<string> listnomfichier = listNomfichiers(path_dossier, "*.bmp");
                 List<ImageInfos> List_ImageInfos = new List<ImageInfos>();
 
-                foreach (string path in listnomfichier)
+                foreach (string NomFichier in listnomfichier)
                 {
-                    string NomFichier = path;
                     // Each Bitmap is kept in use until its ImageInfos is built, then disposed, so
                     // the file is released at once.
                     using (Bitmap bmp_safe = new Bitmap(path_dossier + "\\" + NomFichier))
@@ -516,11 +511,11 @@ namespace Zenreza.ImageAnalyser
                 double new_rg = 1;               
                 if (RG < middle)
                 {
-                    new_rg = (-((float)(middle - RG) / (float)(middle - Infos.R_G_min)))+1;
+                    new_rg = (-((middle - RG) / (middle - Infos.R_G_min)))+1;
                 }
                 if (RG > middle)
                 {
-                    new_rg = ((float)(middle - RG) / (float)(Infos.R_G_max - middle))+1;                 
+                    new_rg = ((middle - RG) / (Infos.R_G_max - middle))+1;                 
                 }
                 // Only positive bonuses are added, so a bonus never lowers s_new.
                 if(new_rg>0)
@@ -548,11 +543,11 @@ namespace Zenreza.ImageAnalyser
                 double new_rb = 1;
                 if (RB < middle)
                 {
-                    new_rb = (-((float)(middle - RB) / (float)(middle - Infos.R_B_min))) + 1;
+                    new_rb = (-((middle - RB) / (middle - Infos.R_B_min))) + 1;
                 }
                 if (RB > middle)
                 {
-                    new_rb = ((float)(middle - RB) / (float)(Infos.R_B_max - middle)) + 1;
+                    new_rb = ((middle - RB) / (Infos.R_B_max - middle)) + 1;
                 }
                 if (new_rb > 0)
                 {
@@ -577,11 +572,11 @@ namespace Zenreza.ImageAnalyser
                 double new_gb = 1;
                 if (GB < middle)
                 {
-                    new_gb = (-((float)(middle - GB) / (float)(middle - Infos.G_B_min))) + 1;
+                    new_gb = (-((middle - GB) / (middle - Infos.G_B_min))) + 1;
                 }
                 if (GB > middle)
                 {
-                    new_gb = ((float)(middle - GB) / (float)(Infos.G_B_max - middle)) + 1;
+                    new_gb = ((middle - GB) / (Infos.G_B_max - middle)) + 1;
                 }
                 if (new_gb > 0)
                 {
