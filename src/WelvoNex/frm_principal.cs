@@ -1002,20 +1002,20 @@ namespace WelvoNex
 
             int index_un = stg_en_cours.IndexOf("=", 0) + 1;
             int index_deux = stg_en_cours.IndexOf(",", index_un);
-            int lenght = 0;
+            int length = 0;
             int i = 0;
             while (index_deux != (stg_en_cours.Length - 1) && index_deux != -1)
             {
-                lenght = index_deux - index_un;
-                ret[i] = stg_en_cours.Substring(index_un, lenght);
+                length = index_deux - index_un;
+                ret[i] = stg_en_cours.Substring(index_un, length);
 
                 index_un = index_deux + 1;
                 index_deux = stg_en_cours.IndexOf(",", index_un);
                 i++;
             }
             // The last item runs up to the final comma.
-            lenght = index_deux - index_un;
-            ret[i] = stg_en_cours.Substring(index_un, lenght);
+            length = index_deux - index_un;
+            ret[i] = stg_en_cours.Substring(index_un, length);
             return ret;
         }
         
@@ -1486,8 +1486,8 @@ namespace WelvoNex
             float Seuil_pcent_pix_valid = 0;
 
             int case_width = bitmap.Width / nbre_case_X;
-            int case_heigth = bitmap.Height / nbre_case_Y;
-            float ret=GetPourcentPixelValidCase(bitmap,Seuil_eclairage_max,Seuil_eclairage_min,case_width,case_heigth);
+            int case_height = bitmap.Height / nbre_case_Y;
+            float ret=GetPourcentPixelValidCase(bitmap,Seuil_eclairage_max,Seuil_eclairage_min,case_width,case_height);
         }
 
         /// <summary>
@@ -1497,23 +1497,23 @@ namespace WelvoNex
         /// <param name="Seuil_lumi_max"></param>
         /// <param name="Seuil_lumi_min"></param>
         /// <param name="case_width"></param>
-        /// <param name="case_heigth"></param>
-        private float GetPourcentPixelValidCase(Bitmap bitmap,float Seuil_lumi_max, float Seuil_lumi_min, int case_width, int case_heigth)
+        /// <param name="case_height"></param>
+        private float GetPourcentPixelValidCase(Bitmap bitmap,float Seuil_lumi_max, float Seuil_lumi_min, int case_width, int case_height)
         {
             int pixel_valid = 0;
             float pcent_valid = 0;
-            int nb_pixel_case = case_width * case_heigth;
+            int nb_pixel_case = case_width * case_height;
             ////////
             /// attention pixel_height  renseigné en premier signifie que c'est le nbre de colonne et non de ligne
             ////////
             float[][] luminance = new float[][]
             { 
                 new float[case_width],
-                new float[case_heigth],
+                new float[case_height],
             };
             for (int i = 0; i < case_width; i++)
             {
-                for (int j = 0; j < case_heigth; j++)
+                for (int j = 0; j < case_height; j++)
                 {
                     Color pix = bitmap.GetPixel(i, j);
                     float luminosity = pix.GetBrightness();
@@ -2098,21 +2098,21 @@ namespace WelvoNex
                 list_en_cours_selected.Clear();
                 for (int i = 0; i < list_en_cours.Count; i++)
                 {
-                    string num_dalle_en_cours = list_en_cours[i];
+                    string chem_fichier_en_cours = list_en_cours[i];
                     for (int j = 0; j < num_dalle_utile.Count; j++)
                     {
                         //Test pour ajout ou non d'un fichier dans la liste sélectionnée par kml s'il n'était pas déjà présent
-                        if (num_dalle_en_cours.IndexOf(num_dalle_utile[j]) != -1)
+                        if (chem_fichier_en_cours.IndexOf(num_dalle_utile[j]) != -1)
                         {
                             if (rdB_kml_In.Checked == false)
                                 break;
-                            list_en_cours_selected.Add(num_dalle_en_cours);
+                            list_en_cours_selected.Add(chem_fichier_en_cours);
                             break;
                         }
                         //Blindage pour éviter que le 2ème n°dalle en cours s'ajoute si on active la ligne "massivement" avec out checké
                         if (j == (num_dalle_utile.Count) -1  && rdB_kml_out.Checked == true)
                         {
-                            list_en_cours_selected.Add(num_dalle_en_cours);
+                            list_en_cours_selected.Add(chem_fichier_en_cours);
                         }
                     }                    
                 }

@@ -1027,17 +1027,17 @@ namespace Zenreza.ImageAnalyser
                 }
 
                 // Integer division rounds the centre down, so an odd width of 1001 gives 500.
-                float Position_x = bitmap_Width/2;
-                float Position_y = bitmap_Height/2;
-                float Size_x = (bc.X1 + rand_x - Position_x) / bitmap_Width;
-                float Size_y = (bc.Y1 + rand_y - Position_y) / bitmap_Height;
+                float centre_x = bitmap_Width/2;
+                float centre_y = bitmap_Height/2;
+                float position_x = (bc.X1 + rand_x - centre_x) / bitmap_Width;
+                float position_y = (bc.Y1 + rand_y - centre_y) / bitmap_Height;
                 float offset_x = (float)bc.width / (float)bitmap_Width;
                 float offset_y = (float)bc.height / (float)bitmap_Height;
 
                 // The Guid constructor throws FormatException when GUID is not in a valid Guid
                 // format.
                 AGNRect.GUID = new Guid(GUID);
-                AGNRect.Position = new ASToFra.ObjectModel3D.Vector3d( Size_x, Size_y, 0);
+                AGNRect.Position = new ASToFra.ObjectModel3D.Vector3d( position_x, position_y, 0);
                 AGNRect.Offset = new  ASToFra.ObjectModel3D.Vector3d( offset_x, offset_y,0);
 
                 AGNRects_list.Add(AGNRect);
@@ -1089,23 +1089,22 @@ namespace Zenreza.ImageAnalyser
             int width = Case_Tab[0, 0].width;
             float level = (Level30_50_70[0] + Level30_50_70[1] + Level30_50_70[2]) / 3f;
             float gain = 0.7f;
-            // This local hides the Setup_Ecart_min property, so the property is not changed; the
-            // value is only returned. Example: threshold_ecart 10, coefficient 1.5, cell width 20
-            // gives 15 + 20 = 35 on the first rung and 15 + 14 = 29 on the darker rungs. Case_Tab
-            // must already be filled.
-            float Setup_Ecart_min = threshold_ecart * coef_perso[0] + width;
-            if (level < threshold_bright[0]) { Setup_Ecart_min = threshold_ecart * coef_perso[1] + width * gain; }
-            if (level < threshold_bright[1]) { Setup_Ecart_min = threshold_ecart * coef_perso[2] + width * gain; }
-            if (level < threshold_bright[2]) { Setup_Ecart_min = threshold_ecart * coef_perso[3] + width * gain; }
-            if (level < threshold_bright[3]) { Setup_Ecart_min = threshold_ecart * coef_perso[4] + width * gain; }
-            if (level < threshold_bright[4]) { Setup_Ecart_min = threshold_ecart * coef_perso[5] + width * gain; }
-            if (level < threshold_bright[5]) { Setup_Ecart_min = threshold_ecart * coef_perso[6] + width * gain; }
-            if (level < threshold_bright[6]) { Setup_Ecart_min = threshold_ecart * coef_perso[7] + width * gain; }
-            if (level < threshold_bright[7]) { Setup_Ecart_min = threshold_ecart * coef_perso[8] + width * gain; }
-            if (level < threshold_bright[8]) { Setup_Ecart_min = threshold_ecart * coef_perso[9] + width * gain; }
+            // The Setup_Ecart_min property is not changed; the value is only returned. Example:
+            // threshold_ecart 10, coefficient 1.5, cell width 20 gives 15 + 20 = 35 on the first
+            // rung and 15 + 14 = 29 on the darker rungs. Case_Tab must already be filled.
+            float ecart_min = threshold_ecart * coef_perso[0] + width;
+            if (level < threshold_bright[0]) { ecart_min = threshold_ecart * coef_perso[1] + width * gain; }
+            if (level < threshold_bright[1]) { ecart_min = threshold_ecart * coef_perso[2] + width * gain; }
+            if (level < threshold_bright[2]) { ecart_min = threshold_ecart * coef_perso[3] + width * gain; }
+            if (level < threshold_bright[3]) { ecart_min = threshold_ecart * coef_perso[4] + width * gain; }
+            if (level < threshold_bright[4]) { ecart_min = threshold_ecart * coef_perso[5] + width * gain; }
+            if (level < threshold_bright[5]) { ecart_min = threshold_ecart * coef_perso[6] + width * gain; }
+            if (level < threshold_bright[6]) { ecart_min = threshold_ecart * coef_perso[7] + width * gain; }
+            if (level < threshold_bright[7]) { ecart_min = threshold_ecart * coef_perso[8] + width * gain; }
+            if (level < threshold_bright[8]) { ecart_min = threshold_ecart * coef_perso[9] + width * gain; }
 
 
-            return Setup_Ecart_min;
+            return ecart_min;
         }
 
 

@@ -154,10 +154,8 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public ImageInfos(BitmapTables bitmap_tab, int casex, int casey, int width, int height, int bitmap_Width, int bitmap_Height)
         {
-            // "top" is the starting x (first array index) and "left" the starting y, despite the
-            // names.
-            int top = casex * width;
-            int left = casey * height;
+            int left = casex * width;
+            int top = casey * height;
 
             float totalhue = 0;
             float totalsaturation = 0;
@@ -198,9 +196,9 @@ namespace Zenreza.ImageAnalyser
 
             Total_pixel = 0;
 
-            for (int i = top; i < top + width; i++)
+            for (int i = left; i < left + width; i++)
             {
-                for (int j = left; j < left + height; j++)
+                for (int j = top; j < top + height; j++)
                 {
                     // This break leaves only the inner loop. Columns past bitmap_Width still run
                     // the outer loop but add no pixels.
@@ -246,7 +244,7 @@ namespace Zenreza.ImageAnalyser
 
                     // The tile's first pixel seeds the HSV ranges and Global.min/max. Global
                     // starts at 255/0 above, but this seed replaces those values.
-                    if ((i == top) && (j == left))
+                    if ((i == left) && (j == top))
                     {
                         maxHue = hue;
                         minHue = hue;
@@ -321,8 +319,8 @@ namespace Zenreza.ImageAnalyser
         /// </summary>
         public ImageInfos(BitmapTables bitmap_tab, int casex, int casey, int width, int height)
         {
-            int top = casex * width;
-            int left = casey * height;
+            int left = casex * width;
+            int top = casey * height;
 
             float totalhue = 0;
             float totalsaturation = 0;
@@ -364,12 +362,12 @@ namespace Zenreza.ImageAnalyser
 
             Total_pixel = 0;
 
-            for (int i = top; i < top + width; i++)
+            for (int i = left; i < left + width; i++)
             {
                 // Stops all remaining columns once the tile crosses the right edge of the bitmap.
                 if (i >= bitmap_tab.bitmap_Width)
                     break;
-                for (int j = left; j < left + height; j++)
+                for (int j = top; j < top + height; j++)
                 {
                     if (j >= bitmap_tab.bitmap_Height)
                         break;
@@ -406,7 +404,7 @@ namespace Zenreza.ImageAnalyser
                     float saturation = bitmap_tab.PixelColor_Tab[i, j].GetSaturation();
                     float luminance = bitmap_tab.PixelColor_Tab[i, j].GetBrightness();
 
-                    if ((i == top) && (j == left))
+                    if ((i == left) && (j == top))
                     {
                         maxHue = hue;
                         minHue = hue;
