@@ -373,10 +373,8 @@ namespace Zenreza.ImageAnalyser
                 for (int j = 0; j < Case_Tab.GetLength(1); j++)
                 {
                     SolidBrush SolidB = new SolidBrush(Case_Tab[i, j].Color_Median);
-                    Pen pen = new Pen(SolidB);
 
                     g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
-                    pen.Dispose();
                     SolidB.Dispose();
                 }
             }
@@ -433,13 +431,11 @@ namespace Zenreza.ImageAnalyser
                 {
                     SolidB = new SolidBrush(Case_Tab[i, j].Color_Median);
 
-                    Pen pen = new Pen(SolidB);
                     if ((Case_Tab[i, j].Infos.Lumi < Setup_Bright_max) &&
                         (Case_Tab[i, j].Infos.Lumi > bright_min))
                     {
                         g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
                     }
-                    pen.Dispose();
                     SolidB.Dispose();
                 }
             }
@@ -464,7 +460,6 @@ namespace Zenreza.ImageAnalyser
                 for (int j = 0; j < pictB.Image.Height / Case_Tab[0, 0].height; j++)
                 {
                     SolidB = new SolidBrush(Case_Tab[i, j].Color_Median);
-                    Pen pen = new Pen(SolidB);
 
                     int[] histo = MinMaxhisto(threshold_histo, i, j);
                     int ecart = histo[1] - histo[0];
@@ -474,7 +469,6 @@ namespace Zenreza.ImageAnalyser
                     {
                         g.FillRectangle(SolidB, new Rectangle(Case_Tab[i, j].X1, Case_Tab[i, j].Y1, Case_Tab[i, j].width, Case_Tab[i, j].height));
                     }
-                    pen.Dispose();
                     SolidB.Dispose();
                 }
             }
