@@ -27,10 +27,9 @@ namespace Zenreza.File
             int start;
             int end;
             Sections = new List<Section>();
-            StreamReader Sr = new StreamReader(Path, Encoding.Default);
             // Read in the same code page that Save writes, and closed even when a line fails to
             // parse.
-            try
+            using (StreamReader Sr = new StreamReader(Path, Encoding.Default))
             {
                 Section OneSection = new Section();
 
@@ -77,11 +76,6 @@ namespace Zenreza.File
                 {
                     Sections.Add(OneSection);
                 }
-            }
-            finally
-            {
-                Sr.Close();
-                Sr.Dispose();
             }
         }
 
