@@ -210,12 +210,8 @@ namespace WelvoNex.Tests
                 using (Session session = new Session())
                 {
                     string folder = Tiles.NewFolder();
-                    using (Bitmap bare = new Bitmap(256, 256, PixelFormat.Format24bppRgb))
-                    {
-                        using (Graphics graphics = Graphics.FromImage(bare))
-                            graphics.Clear(Tiles.Ground);
+                    using (Bitmap bare = Solid(256, Tiles.Ground))
                         bare.Save(Path.Combine(folder, "003101031303200su.bmp"), ImageFormat.Bmp);
-                    }
                     Tiles.Bmp(folder, Bmp + "su.bmp");
                     session.OpenTiles(folder);
                     session.Click("btn_Launch");
